@@ -1,0 +1,19 @@
+using Xamarin.Forms;
+
+
+namespace RangeFinder
+{
+    public partial class App : Application
+    {
+        public App()
+        {
+            InitializeComponent();
+
+            // iOS gets no NavigationPage, so the bar style never applies there.
+            if (Device.RuntimePlatform == "iOS")
+                MainPage = new MainPage();
+            else
+                MainPage = new NavigationPage(new MainPage());
+        }
+    }
+}
