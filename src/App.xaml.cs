@@ -8,6 +8,7 @@ namespace RangeFinder
         public App()
         {
             InitializeComponent();
+            DependencyService.Register<IDataStore, MockDataStore>();
 
             // iOS gets no NavigationPage, so the bar style never applies there.
             if (Device.RuntimePlatform == "iOS")

@@ -102,9 +102,6 @@ namespace RangeFinder
                     returnRanges.Add(new Range {Id = "3", Name = "8x", Description=""});
             }
 
-            // Properties are assigned rather than reset, so a field not set in a case keeps the
-            // value left by an earlier weapon. Example: asking for "1" sets the 4x ImageUrl3, then
-            // asking for "2" leaves that ImageUrl3 in place because case "2" never assigns it.
             foreach(var range in returnRanges)
             {
                 if(range.Id == "1")
@@ -191,8 +188,9 @@ namespace RangeFinder
                 else if(range.Id == "2")
                 {
                     range.CategoryId = categoryID;
-                    // Several 4x cases set only ImageUrl1, ImageUrl2 and ImageUrl4; ImageUrl3 then
-                    // holds whatever an earlier call stored.
+                    // Several 4x cases set only ImageUrl1, ImageUrl2 and ImageUrl4; their ImageUrl3
+                    // stays empty rather than keep an earlier weapon's.
+                    range.ImageUrl3 = null;
                     switch(categoryID)
                     {
                         case "1":

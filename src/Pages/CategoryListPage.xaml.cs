@@ -1,11 +1,13 @@
+using RangeFinder.Basic;
 using RangeFinder.Models;
-using RangeFinder.Repositories;
 using RangeFinder.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace RangeFinder.Pages
 {
+    public class CategoryListPageXaml : BaseContentPage<CategoriesViewModel> { }
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CategoryListPage : CategoryListPageXaml
     {

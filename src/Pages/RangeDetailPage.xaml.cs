@@ -1,11 +1,12 @@
 using RangeFinder.Basic;
-using RangeFinder.Repositories;
 using RangeFinder.Statics;
 using RangeFinder.ViewModels;
 using Xamarin.Forms.Xaml;
 
 namespace RangeFinder.Pages
 {
+    public class ProductDetailPageXaml : BaseContentPage<RangeDetailViewModel> { }
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RangeDetailPage : ProductDetailPageXaml
     {

@@ -2,6 +2,8 @@ using Xamarin.Forms.Xaml;
 
 namespace RangeFinder.Pages
 {
+    public class ProductListPageXaml : Basic.BaseContentPage<ViewModels.RangeViewModel> { }
+
     // XAML Code Behind
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RangeListPage : ProductListPageXaml
