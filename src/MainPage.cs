@@ -17,9 +17,9 @@ namespace RangeFinder
 			{
 				case Device.iOS:
                     var itemsNavPage = new NavigationPage(new Pages.CategoryListPage());
-					// this.Navigation is read while the constructor runs, before the page is
-					// shown.
-					itemsNavPage.BindingContext = new ViewModels.CategoriesViewModel(null, false) { Navigation = this.Navigation };
+					// The tabbed page is not inside a NavigationPage here, so the view model gets
+					// the tab's own navigation.
+					itemsNavPage.BindingContext = new ViewModels.CategoriesViewModel(null, false) { Navigation = itemsNavPage.Navigation };
 					itemsNavPage.Title = "Weapons";
 					itemsPage = itemsNavPage;
                     itemsPage.Icon = "gun_icon.png";

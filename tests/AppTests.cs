@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using RangeFinder.Pages;
 using RangeFinder.Stubs;
+using RangeFinder.ViewModels;
 using Xamarin.Forms;
 using Xunit;
 
@@ -49,6 +50,8 @@ namespace RangeFinder.Tests
 
             var tabs = Assert.IsType<MainPage>(Application.Current.MainPage);
             Assert.All(tabs.Children, tab => Assert.IsType<NavigationPage>(tab));
+            // The weapons view model hands on the tab's own navigation, as the tabbed page has none.
+            Assert.Same(tabs.Children[0].Navigation, ((CategoriesViewModel)tabs.Children[0].BindingContext).Navigation);
             Assert.EndsWith("Tabs: [Weapons (gun_icon.png)] About (tab_about.png)\n" + Weapons + "\n", host.Screen());
         }
 
