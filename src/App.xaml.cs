@@ -11,7 +11,7 @@ namespace RangeFinder
             DependencyService.Register<IDataStore, MockDataStore>();
 
             // iOS gets no NavigationPage, so the bar style never applies there.
-            if (Device.RuntimePlatform == "iOS")
+            if (Device.RuntimePlatform == Device.iOS)
                 MainPage = new MainPage();
             else
                 MainPage = new NavigationPage(new MainPage());
