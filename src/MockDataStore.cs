@@ -16,7 +16,7 @@ namespace RangeFinder
         /// Weapon list in insertion order; Id values are the strings "1" to "12" that
         /// GetRangesAsync switches on.
         /// </summary>
-        List<Category> catergories;
+        List<Category> categories;
         /// <summary>
         /// Shared zoom list; GetRangesAsync returns this same list instance and adds to or removes
         /// from it, so its contents depend on the previous call.
@@ -25,7 +25,7 @@ namespace RangeFinder
 
         public MockDataStore()
         {
-            catergories = new List<Category>();
+            categories = new List<Category>();
             var mockstuff = new List<Category>
             {
                 new Category { Id = "1", Name = "AKM", Description="" },
@@ -44,7 +44,7 @@ namespace RangeFinder
             };
             foreach (var category in mockstuff)
             {
-                catergories.Add(category);
+                categories.Add(category);
             }
 
             // Ids "1", "2" and "3" pick the 2x, 4x and 8x branches in GetRangesAsync; any Id other
@@ -70,7 +70,7 @@ namespace RangeFinder
         /// </summary>
         public async Task<IEnumerable<Category>> GetCategoriesAsync(bool forceRefresh = false)
         {
-            return await Task.FromResult(catergories);
+            return await Task.FromResult(categories);
         }
 
 
