@@ -25,8 +25,7 @@ namespace RangeFinder
 
         public MockDataStore()
         {
-            categories = new List<Category>();
-            var mockstuff = new List<Category>
+            categories = new List<Category>
             {
                 new Category { Id = "1", Name = "AKM", Description="" },
                 new Category { Id = "2", Name="AUG A3", Description=""},
@@ -42,26 +41,16 @@ namespace RangeFinder
                 new Category { Id = "12", Name = "SKS", Description="" },
 
             };
-            foreach (var category in mockstuff)
-            {
-                categories.Add(category);
-            }
 
             // Ids "1", "2" and "3" pick the 2x, 4x and 8x branches in GetRangesAsync; any Id other
             // than "1" or "2" falls into the 8x branch.
-            ranges = new List<Range>();
-            var mockRanges = new List<Range>()
+            ranges = new List<Range>()
             {
                 new Range {Id = "1", Name = "2x", Description=""},
                 new Range {Id = "2", Name = "4x", Description=""},
                 new Range {Id = "3", Name = "8x", Description=""}
 
             };
-
-            foreach (var range in mockRanges)
-            {
-                ranges.Add(range);
-            }
         }
  
         /// <summary>
