@@ -12,7 +12,7 @@ using Xunit;
 namespace RangeFinder.Tests
 {
     /// <summary>
-    /// Each job of the app, driven through the console host as a person would drive it.
+    /// What the app does, driven through the console host as a person would drive it.
     /// </summary>
     public class AppTests
     {
